@@ -25,16 +25,12 @@ namespace ACover
         /// </summary>
         private static bool Driverif()
         {
-            bool AR = true;
-            HRESULT result = ACover1.Init();
-            if (result != HRESULT.Success)
+            if (ACover1.Init() != HRESULT.Success)
             {
                 MessageBox.Show("请安装ACover驱动");
-                AR = false;
+                return false;
             }
-            return AR;
-
-
+            return true;
         }
 
         /// <summary>
@@ -52,8 +48,7 @@ namespace ACover
 
         public static void ACoverSetLight(int[] x)
         {
-            bool ki = Driverif();
-            if (!ki)
+            if (!Driverif())
             {
                 return;
             }
