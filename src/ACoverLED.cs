@@ -37,7 +37,7 @@ namespace ACover
         /// Both the cycle and the steady state are cleared, so a light left blinking is stopped
         /// too.
         /// </summary>
-        private static void clsoe()
+        private static void LightsOff()
         {
             for (int i = 0; i < 6; i++)
             {
@@ -53,7 +53,7 @@ namespace ACover
                 return;
             }
 
-            clsoe();
+            LightsOff();
             // Give the lights time to settle in the off state before the new states are applied;
             // the wait always blocks the calling thread for four seconds.
             System.Threading.Thread.Sleep(4000);
